@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class BallsPlusUnu : MonoBehaviour {
+	public GameObject Lok_Spawn_Balls;
+	void Start () {
+		// The marker is parented to the spawn point so that it moves with it.
+		transform.parent = Lok_Spawn_Balls.transform;
+	}
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class LawGun : MonoBehaviour {
+	private Rigidbody2D Bullet;
+	public int UPSpeed;
+	
+	public bool Right;
+	public bool Left;
+	public bool Jos;
+	
+	public int RLSpeed;
+	public int JosSpeed;
+	
+	private AudioSource audioSource;
+	
+	void Start () {
+		audioSource = gameObject.GetComponent<AudioSource>();
+	}
+	
+	/// <summary>
+	/// Force is added on every physics step while the ball stays inside, together with the sound,
+	/// so the push grows with time spent in the field.
+	/// </summary>
+	void OnTriggerStay2D(Collider2D other) {
+		if (other.tag == "Ball") {
+			audioSource.Play();
+			// The ball must have a Rigidbody2D.
+			Bullet = other.GetComponent<Rigidbody2D>();
+			// The up force always applies, and the side and down forces add to it when their flags
+			// are on.
+			Bullet.AddForce(gameObject.transform.up * UPSpeed);
+			if (Right == true) {
+				Bullet.AddForce (gameObject.transform.right * RLSpeed);}
+				if (Left == true) {
+				Bullet.AddForce (-gameObject.transform.right * RLSpeed);}
+				if (Jos == true) {
+				Bullet.AddForce (-gameObject.transform.up * JosSpeed);}
+		}	
+	}
+}
