@@ -13,8 +13,7 @@ public class LevelController : MonoBehaviour {
 		// frame.
 		MaxLevel = gameObject.GetComponent<GameController>().MaxLevel;
 		Current_Level = gameObject.GetComponent<GameController>().CurrentLevel;
-		// The loops are nested, so each entry of Levels is re-parented under the current level's
-		// object in turn.
+		// The marker Level_Lok is moved under the current level's object.
 		foreach (GameObject Level_ in Levels) {
 
 		for (int i = 0; i < Levels.Length; i++)
@@ -27,7 +26,7 @@ public class LevelController : MonoBehaviour {
                 }
 				
 				if (i == Current_Level) {
-				Level_.transform.parent = Levels[i].transform;
+				Level_Lok.transform.parent = Levels[i].transform;
 				}
 				}		
 			}
