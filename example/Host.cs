@@ -44,7 +44,7 @@ public static class Host
 		return GameObject.Find("GameController").GetComponent<GameController>();
 	}
 
-	static T Button<T>(string name, GameObject parent = null) where T : Component, new()
+	public static T Button<T>(string name, GameObject parent = null) where T : Component, new()
 	{
 		var button = Add<T>(name, parent);
 		button.gameObject.AddComponent<Button>();

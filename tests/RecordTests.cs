@@ -37,8 +37,7 @@ public class RecordTests : Fresh
 	{
 		bool loaded = false;
 		SceneManager.Register("2 Game", () => loaded = true);
-		var button = Host.Add<ToRecord>("ToRecord");
-		button.gameObject.AddComponent<Button>();
+		var button = Host.Button<ToRecord>("ToRecord");
 		button.AudioSource = button.gameObject.AddComponent<AudioSource>();
 		var image = Host.Add<Transparent>("Alb");
 		var panel = Host.Add<LevelDetect>("Level");

@@ -12,8 +12,7 @@ public class ScreenTests : Fresh
 
 	static T Button<T>(string name, GameObject parent = null) where T : Component, new()
 	{
-		var button = Host.Add<T>(name, parent);
-		button.gameObject.AddComponent<Button>();
+		var button = Host.Button<T>(name, parent);
 		button.gameObject.AddComponent<AudioSource>();
 		return button;
 	}
@@ -53,26 +52,17 @@ public class ScreenTests : Fresh
 		Assert.Equal(1, comments);
 	}
 
-	[Fact]
-	public void J11_ALifeIsExchangedForASpareBallOrFiveTrajectoryPoints()
+	[Theory]
+	[InlineData(2, 0, 1, 5)]
+	[InlineData(0, 0, 0, 0)]
+	public void J11_ALifeIsExchangedForASpareBallOrFiveTrajectoryPointsButNothingWithoutLives(int health, int lives, int spareBalls, int trajectoryPoints)
 	{
-		var gameController = Launch(health: 2);
+		var gameController = Launch(health);
 		Host.Tap("ExchangeButton");
 		Host.Tap("ExchangeButt");
-		Assert.Equal(0, gameController.Health);
-		Assert.Equal(1, gameController.BallScript.Ball_s);
-		Assert.Equal(5, gameController.TrajectoryPoints);
-	}
-
-	[Fact]
-	public void J11_NothingIsExchangedWithoutLives()
-	{
-		var gameController = Launch(health: 0);
-		Host.Tap("ExchangeButton");
-		Host.Tap("ExchangeButt");
-		Assert.Equal(0, gameController.Health);
-		Assert.Equal(0, gameController.BallScript.Ball_s);
-		Assert.Equal(0, gameController.TrajectoryPoints);
+		Assert.Equal(lives, gameController.Health);
+		Assert.Equal(spareBalls, gameController.BallScript.Ball_s);
+		Assert.Equal(trajectoryPoints, gameController.TrajectoryPoints);
 	}
 
 	[Fact]
@@ -114,7 +104,8 @@ public class ScreenTests : Fresh
 		{
 			loads++;
 			Button<BackButton>("Back");
-			Button<GoHomeButton>("Home").Click = GameObject.Find("Home").GetComponent<AudioSource>();
+			var home = Button<GoHomeButton>("Home");
+			home.Click = home.GetComponent<AudioSource>();
 		});
 		var panel = Host.Make("Panel", active: false);
 		var show = Button<TrueOBJ>("Show");
