@@ -94,9 +94,12 @@ public static class Host
 		play.GameController = gameController;
 		play.Shoot = shoot;
 		play.StartComplect = startScreen;
-		var next = Button<WinNextButt>("Next", gameController.WyN);
-		next.GameController = gameController;
-		next.StartButton = play;
+		foreach (var panel in new[] { gameController.WyN, gameController.WyN_lvl1 })
+		{
+			var next = Button<WinNextButt>("Next", panel);
+			next.GameController = gameController;
+			next.StartButton = play;
+		}
 
 		var balls = gameController.BallScript = Button<BallScript>("BallScript");
 		balls.gameObject.AddComponent<Image>();

@@ -79,9 +79,8 @@ public class BallScript : MonoBehaviour {
 	    	     Shoot.ShootingPoints++;
 		         Instantiate(Balls_Plus_Unu, Lok_Spawn_Balls.transform.position, Lok_Spawn_Balls.transform.rotation);	
 			}
-			// This check runs after the decrement, so spending the last ball also plays the
-			// failure sound.
-			if (Ball_s <= 0) {
+			// With no spare ball to spend the failure sound plays.
+			else {
 				No_Win_AudioSource.Play();
 			}
 		}

@@ -78,12 +78,12 @@ public class GameController : MonoBehaviour {
 		Level++;
 		DestroyBall_s();
 		
-		// More than one win panel can be switched on by these checks in the same call.
+		// Only one win panel is switched on: WyN_lvl1 when a further slot is unlocked, else WyN.
 		if (CurrentLevel == MaxLevel-1) {
 			WyN.active = true;
 		}
 
-        if (CurrentLevel >= MaxLevel){
+        if (CurrentLevel >= MaxLevel && Level >= Slots.Length){
             WyN.active = true;
         }
        		if (Level > MaxLevel && Level < Slots.Length) {
@@ -283,13 +283,10 @@ public class GameController : MonoBehaviour {
 	
 	void NewCamera () {
 		
-	// A random pick runs once per camera, so more than one camera can end up active; the last pick
-	// is always switched on.
+	// One random pick is made for all cameras, so exactly one camera stays active.
+	int randomCam = Random.Range (0, Camers.Length);
 	foreach (GameObject Camer in Camers) {
-		Camer.active = false;
-		
-		int randomCam = Random.Range (0, Camers.Length);
-		Camers[randomCam].active = true;
+		Camer.active = Camer == Camers[randomCam];
 	}
 }
 	

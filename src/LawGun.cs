@@ -18,12 +18,12 @@ public class LawGun : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Force is added on every physics step while the ball stays inside, together with the sound,
-	/// so the push grows with time spent in the field.
+	/// Force is added on every physics step while the ball stays inside, so the push grows with
+	/// time spent in the field. The sound starts when it is not already playing.
 	/// </summary>
 	void OnTriggerStay2D(Collider2D other) {
 		if (other.tag == "Ball") {
-			audioSource.Play();
+			if (!audioSource.isPlaying) audioSource.Play();
 			// The ball must have a Rigidbody2D.
 			Bullet = other.GetComponent<Rigidbody2D>();
 			// The up force always applies, and the side and down forces add to it when their flags

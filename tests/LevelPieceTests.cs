@@ -85,13 +85,15 @@ public class LevelPieceTests : Fresh
 	public void AForceFieldPushesTheBall()
 	{
 		var field = Host.Add<LawGun>("LawGun");
-		field.gameObject.AddComponent<AudioSource>();
+		var sound = field.gameObject.AddComponent<AudioSource>();
 		field.UPSpeed = 10;
 		field.Right = true;
 		field.RLSpeed = 5;
 		Engine.Frame();
 		field.SendMessage("OnTriggerStay2D", ball.GetComponent<Collider2D>());
+		sound.time = 0.5f;
 		field.SendMessage("OnTriggerStay2D", ball.GetComponent<Collider2D>());
+		Assert.Equal(0.5f, sound.time);
 		var force = ball.GetComponent<Rigidbody2D>().totalForce;
 		Assert.Equal(10, force.x, 3);
 		Assert.Equal(20, force.y, 3);

@@ -66,6 +66,7 @@ public class LevelTests : Fresh
 		Host.Enter(gameController.Slots[0], ball);
 		Assert.Equal(1, GameController.Level);
 		Assert.True(Shown("WyN_lvl1"));
+		Assert.False(Shown("WyN"));
 		Assert.Equal(1, PlayerPrefs.GetInt("MaxLevel"));
 		Engine.Run(3.5f);
 		Assert.False(Shown("DEAD_h1"));

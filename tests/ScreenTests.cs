@@ -25,7 +25,11 @@ public class ScreenTests : Fresh
 		Assert.Equal("2", Hud("Ball_s_Text"));
 		Assert.Equal("5", Hud("TrajectoryText"));
 		Assert.Equal("lvl : 0", Hud("LevelText"));
-		Assert.Contains(gameController.Camers, camera => camera.activeSelf);
+		Assert.Single(gameController.Camers, camera => camera.activeSelf);
+		gameController.Camers = new GameObject[20];
+		for (int i = 0; i < 20; i++) gameController.Camers[i] = Host.Make("Camera " + i);
+		gameController.SendMessage("NewCamera");
+		Assert.Single(gameController.Camers, camera => camera.activeSelf);
 
 		int comments = 0;
 		SceneManager.Register("Comment", () => comments++);

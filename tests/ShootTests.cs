@@ -69,6 +69,7 @@ public class ShootTests : Fresh
 		Host.Tap("BallScript");
 		Assert.Equal(0.9f, Time.timeScale);
 		Assert.Equal(2, gameController.Shoot.ShootingPoints);
+		Assert.False(GameObject.Find("No_Win_AudioSource").GetComponent<AudioSource>().isPlaying);
 		Engine.Run(0.12f);
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Same(GameObject.Find("Lok_Spawn_Balls").transform, GameObject.Find("Balls_Plus_Unu(Clone)").transform.parent);

@@ -110,7 +110,8 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public bool isPlaying { get; private set; }
-		public void Play() => isPlaying = true;
+		public float time;
+		public void Play() { isPlaying = true; time = 0; }
 	}
 
 	public static class AudioListener
