@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Issue C, J5: the pieces a level is built of, each hit or entered by a ball.
+// The pieces a level is built of, each hit or entered by a ball.
 public class LevelPieceTests : Fresh
 {
 	readonly GameObject ball = Host.BallPrefab();

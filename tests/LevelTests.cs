@@ -1,11 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-// Issue C: starting, playing and winning a level.
+// Starting, playing and winning a level.
 public class LevelTests : Fresh
 {
 	[Fact]
-	public void J2_PlayShowsTheCurrentLevelAndLetsTheArmShoot()
+	public void PlayShowsTheCurrentLevelAndLetsTheArmShoot()
 	{
 		var gameController = Launch(health: 1, maxLevel: 1);
 		Host.Tap("Play");
@@ -21,7 +21,7 @@ public class LevelTests : Fresh
 	}
 
 	[Fact]
-	public void J4_ATakenCoinCountsGivesTimeAndOpensTheGate()
+	public void ATakenCoinCountsGivesTimeAndOpensTheGate()
 	{
 		var gameController = Launch(health: 1);
 		Host.Tap("Play");
@@ -39,7 +39,7 @@ public class LevelTests : Fresh
 	}
 
 	[Fact]
-	public void J4_CoinsShowOneAfterAnotherAndASpawnerCopiesEveryThreeSeconds()
+	public void CoinsShowOneAfterAnotherAndASpawnerCopiesEveryThreeSeconds()
 	{
 		var first = Host.Add<CoinEnable>("Coin 1");
 		var second = Host.Add<CoinEnable>("Coin 2", active: false);
@@ -56,7 +56,7 @@ public class LevelTests : Fresh
 	}
 
 	[Fact]
-	public void J8_ABallInTheSlotWinsOnceAndNextStartsTheNewLevel()
+	public void ABallInTheSlotWinsOnceAndNextStartsTheNewLevel()
 	{
 		var gameController = Launch(health: 1);
 		Host.Tap("Play");
@@ -82,7 +82,7 @@ public class LevelTests : Fresh
 	}
 
 	[Fact]
-	public void J8_WinningTheLastLevelKeepsMaxLevel()
+	public void WinningTheLastLevelKeepsMaxLevel()
 	{
 		var gameController = Launch(health: 1, maxLevel: 1);
 		Host.Tap("Play");

@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// Issue D: the record modes and the way into them.
+// The record modes and the way into them.
 public class RecordTests : Fresh
 {
 	static T Arm<T>() where T : TOPArm_1, new()
@@ -33,7 +33,7 @@ public class RecordTests : Fresh
 	}
 
 	[Fact]
-	public void J18_ToRecordFadesTheStartAndLoadsTheRecordMode()
+	public void ToRecordFadesTheStartAndLoadsTheRecordMode()
 	{
 		bool loaded = false;
 		SceneManager.Register("2 Game", () => loaded = true);
@@ -62,7 +62,7 @@ public class RecordTests : Fresh
 	}
 
 	[Fact]
-	public void J19_AHitScoresAndAPassingOrAgedCoinCostsAPointOnce()
+	public void AHitScoresAndAPassingOrAgedCoinCostsAPointOnce()
 	{
 		var arm = Arm<TOPArm_1>();
 		var coin = Coin(arm);
@@ -89,7 +89,7 @@ public class RecordTests : Fresh
 	}
 
 	[Fact]
-	public void J19_TheGameIsOverWhenTheTimeRunsOutWithNoShotLeft()
+	public void TheGameIsOverWhenTheTimeRunsOutWithNoShotLeft()
 	{
 		var arm = Arm<TOPArm_1>();
 		var clock = Host.Add<FonTimer>("FonTimer");
@@ -109,7 +109,7 @@ public class RecordTests : Fresh
 	}
 
 	[Fact]
-	public void J20_AHitHidesTheCoinThenStartsANewRound()
+	public void AHitHidesTheCoinThenStartsANewRound()
 	{
 		var arm = Arm<TOPArm_2>();
 		var coin = Host.Add<TopCoin_2>("TopCoin_2");

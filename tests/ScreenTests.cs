@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// Issue A: launch, exchange, sound, screens, rating, ad countdown, splash and tap hint.
+// Launch, exchange, sound, screens, rating, ad countdown, splash and tap hint.
 public class ScreenTests : Fresh
 {
 	static string Hud(string name) => GameObject.Find(name).GetComponent<Text>().text;
@@ -18,7 +18,7 @@ public class ScreenTests : Fresh
 	}
 
 	[Fact]
-	public void J1_FirstLaunchGivesLivesSpareBallsAndTrajectoryPoints()
+	public void FirstLaunchGivesLivesSpareBallsAndTrajectoryPoints()
 	{
 		var gameController = Host.Launch();
 		Assert.Equal("3", Hud("HealthText"));
@@ -39,7 +39,7 @@ public class ScreenTests : Fresh
 	}
 
 	[Fact]
-	public void J1_TheFirstLaunchGiftsAndRatingComeOnce()
+	public void TheFirstLaunchGiftsAndRatingComeOnce()
 	{
 		Host.Launch();
 		int comments = 0;
@@ -59,7 +59,7 @@ public class ScreenTests : Fresh
 	[Theory]
 	[InlineData(2, 0, 1, 5)]
 	[InlineData(0, 0, 0, 0)]
-	public void J11_ALifeIsExchangedForASpareBallOrFiveTrajectoryPointsButNothingWithoutLives(int health, int lives, int spareBalls, int trajectoryPoints)
+	public void ALifeIsExchangedForASpareBallOrFiveTrajectoryPointsButNothingWithoutLives(int health, int lives, int spareBalls, int trajectoryPoints)
 	{
 		var gameController = Launch(health);
 		Host.Tap("ExchangeButton");
@@ -70,7 +70,7 @@ public class ScreenTests : Fresh
 	}
 
 	[Fact]
-	public void J12_SoundButtonsMuteAndOneMusicObjectLastsAcrossLoads()
+	public void SoundButtonsMuteAndOneMusicObjectLastsAcrossLoads()
 	{
 		AudioGame music = null;
 		SceneManager.Register("Scene", () =>
@@ -101,7 +101,7 @@ public class ScreenTests : Fresh
 	}
 
 	[Fact]
-	public void J13_ButtonsShowHideAndGoBack()
+	public void ButtonsShowHideAndGoBack()
 	{
 		int loads = 0;
 		SceneManager.Register("Scene", () =>
@@ -137,7 +137,7 @@ public class ScreenTests : Fresh
 	}
 
 	[Fact]
-	public void J13_FadesOutRemoveTheirObjectAndTheFadeToDarkLoadsTheGame()
+	public void FadesOutRemoveTheirObjectAndTheFadeToDarkLoadsTheGame()
 	{
 		int loads = 0;
 		SceneManager.Register("Scene", () => loads++);
@@ -160,7 +160,7 @@ public class ScreenTests : Fresh
 	}
 
 	[Fact]
-	public void J14_RatingNoGoesToTheGameAndYesOpensTheStorePage()
+	public void RatingNoGoesToTheGameAndYesOpensTheStorePage()
 	{
 		int loads = 0;
 		SceneManager.Register("Scene", () => loads++);
@@ -179,7 +179,7 @@ public class ScreenTests : Fresh
 	}
 
 	[Fact]
-	public void J15_TheAdCountsDownThirteenSecondsThenHides()
+	public void TheAdCountsDownThirteenSecondsThenHides()
 	{
 		var ad = Host.Add<AdvertismentTimer>("AdvertismentTimer");
 		ad.TimeText = Host.Add<Text>("TimeText");
@@ -193,7 +193,7 @@ public class ScreenTests : Fresh
 	}
 
 	[Fact]
-	public void J16_TheSplashFillsItsBarThenShowsTheShooterAndLaterAlb()
+	public void TheSplashFillsItsBarThenShowsTheShooterAndLaterAlb()
 	{
 		var splash = Host.Add<ZastavkaController>("Zastavka");
 		splash.Bar = Host.Add<Image>("Bar");
@@ -212,7 +212,7 @@ public class ScreenTests : Fresh
 	}
 
 	[Fact]
-	public void J17_TheTapHintShrinksThenFillsItsLineThenStartsAgain()
+	public void TheTapHintShrinksThenFillsItsLineThenStartsAgain()
 	{
 		var hint = Host.Add<TouchController>("TouchController");
 		hint.Touch = Host.Make("Touch");

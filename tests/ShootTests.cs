@@ -2,11 +2,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Issue B: the arm's shooter and what rests on it.
+// The arm's shooter and what rests on it.
 public class ShootTests : Fresh
 {
 	[Fact]
-	public void J3_ATapFiresABallWhileShotsRemainAndItFliesToTheAimPoint()
+	public void ATapFiresABallWhileShotsRemainAndItFliesToTheAimPoint()
 	{
 		var gameController = Launch(health: 1);
 		Host.Tap("Play");
@@ -28,7 +28,7 @@ public class ShootTests : Fresh
 	}
 
 	[Fact]
-	public void J6_ABallInATrapPlaysItsSoundAndLosesTheRound()
+	public void ABallInATrapPlaysItsSoundAndLosesTheRound()
 	{
 		var gameController = Launch(health: 1, maxLevel: 1);
 		Host.Tap("Play");
@@ -47,7 +47,7 @@ public class ShootTests : Fresh
 	[InlineData(1, 1, "DEAD_h1", 1)]
 	[InlineData(0, 0, "DEAD", 0)]
 	[InlineData(0, 1, "DEAD_lvl1", 0)]
-	public void J7_ThreeSecondsAfterTheLastShotTheRoundIsLost(int health, int maxLevel, string panel, int savedMaxLevel)
+	public void ThreeSecondsAfterTheLastShotTheRoundIsLost(int health, int maxLevel, string panel, int savedMaxLevel)
 	{
 		var gameController = Launch(health, maxLevel);
 		Host.Tap("Play");
@@ -61,7 +61,7 @@ public class ShootTests : Fresh
 	}
 
 	[Fact]
-	public void J9_ASpareBallGivesAShotAndTimeSlowsBriefly()
+	public void ASpareBallGivesAShotAndTimeSlowsBriefly()
 	{
 		PlayerPrefs.SetInt("Ball_s", 1);
 		var gameController = Launch(health: 1);
@@ -80,7 +80,7 @@ public class ShootTests : Fresh
 	[Theory]
 	[InlineData(true, 0)]
 	[InlineData(false, 1)]
-	public void J9_WithNoSpareBallOrNoShootingTheFailureSoundPlays(bool play, int spareBalls)
+	public void WithNoSpareBallOrNoShootingTheFailureSoundPlays(bool play, int spareBalls)
 	{
 		PlayerPrefs.SetInt("Ball_s", spareBalls);
 		var gameController = Launch(health: 1);
@@ -92,7 +92,7 @@ public class ShootTests : Fresh
 	}
 
 	[Fact]
-	public void J10_ATrajectoryPointShowsTheAimLineForTheNextShot()
+	public void ATrajectoryPointShowsTheAimLineForTheNextShot()
 	{
 		PlayerPrefs.SetInt("TrajectoryPoints", 1);
 		var gameController = Launch(health: 1);
