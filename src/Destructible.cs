@@ -13,9 +13,7 @@ public class Destructible : MonoBehaviour {
 		if (other.gameObject.tag == "Ball"){
 			// Only impacts faster than 5 units per second do damage, 0.35 alpha each, so it breaks
 			// on the third hard hit (1 to 0.65, 0.3, then -0.05).
-			float num = other.relativeVelocity.magnitude;
-	
-			if (num > 5f){
+			if (other.relativeVelocity.magnitude > 5f){
 				Transparency -= 0.35f;
 			}
 		}

@@ -30,10 +30,9 @@ public class TOPCoin_1 : MonoBehaviour
         // Random height within ±2.4, keeping x and z.
         TOPCoin.transform.position = new Vector3(TOPCoin.transform.position.x, Random.Range(-2.4f, 2.4f), TOPCoin.transform.position.z);
         _SpriteRenderer = GetComponent<SpriteRenderer>();
-        Color _Color = _SpriteRenderer.color;
         // The fade starts from the sprite's own alpha, so a half-transparent prefab vanishes
         // sooner.
-        Transparency = _Color.a;
+        Transparency = _SpriteRenderer.color.a;
     }
 
     IEnumerator GoEnable()
@@ -71,9 +70,9 @@ public class TOPCoin_1 : MonoBehaviour
         }
 
 
-        Color temp_Color = _SpriteRenderer.color;
-        temp_Color.a = Transparency;
-        _SpriteRenderer.color = temp_Color;
+        Color color = _SpriteRenderer.color;
+        color.a = Transparency;
+        _SpriteRenderer.color = color;
 
         if (Transparency <= 0)
         {

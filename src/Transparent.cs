@@ -12,8 +12,7 @@ public class Transparent : MonoBehaviour
     void Start()
     {
         _Image = gameObject.GetComponent<Image>();
-        Color _Color = _Image.color;
-        Transparency = _Color.a;
+        Transparency = _Image.color.a;
 
     }
 
@@ -28,9 +27,9 @@ public class Transparent : MonoBehaviour
                 Transparency -= Minus;
             }
 
-            Color temp_Color = _Image.color;
-            temp_Color.a = Transparency;
-            _Image.color = temp_Color;
+            Color color = _Image.color;
+            color.a = Transparency;
+            _Image.color = color;
 
             if (Transparency <= 0)
             {

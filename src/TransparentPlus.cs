@@ -15,8 +15,7 @@ public class TransparentPlus : MonoBehaviour
     void Start()
     {
         _Image = gameObject.GetComponent<Image>();
-        Color _Color = _Image.color;
-        Transparency = _Color.a;
+        Transparency = _Image.color.a;
 
     }
 
@@ -28,9 +27,9 @@ public class TransparentPlus : MonoBehaviour
         // reaches full darkness after 50 frames.
         Transparency += Plus;
 
-        Color temp_Color = _Image.color;
-        temp_Color.a = Transparency;
-        _Image.color = temp_Color;
+        Color color = _Image.color;
+        color.a = Transparency;
+        _Image.color = color;
 
         if (Transparency >= 1)
         {
