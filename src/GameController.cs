@@ -156,13 +156,13 @@ public class GameController : MonoBehaviour {
 		if (Win == false && Level < 1 && DeadStat == false) {
 			Dead_Point_s ++;
 			
-			if(Health >= 1 && Win == false && DeadStat == false && Win == false)
+			if(Health >= 1 && Win == false && DeadStat == false)
 			{
 				DeadStat = true;
 				DamageHealth ();
 			}
 			
-			if(Health < 1 && Win == false && DeadStat == false && Win == false)
+			if(Health < 1 && Win == false && DeadStat == false)
 			{
 				DeadStat = true;
 				DEAD.active = true;

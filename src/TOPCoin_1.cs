@@ -84,12 +84,10 @@ public class TOPCoin_1 : MonoBehaviour
     {
         // Costs at most one point per coin, never drives the score below zero, and never costs a
         // point after game over.
-        if (TOPArm_1.Score > 0 && !_TOPCoinDead && !TOPArm_1.GameOver && !_TOPCoinDead)
+        if (TOPArm_1.Score > 0 && !_TOPCoinDead && !TOPArm_1.GameOver)
         {
-            {
-                TOPArm_1.Score--;
-                _TOPCoinDead = true;
-            }
+            TOPArm_1.Score--;
+            _TOPCoinDead = true;
         }
         Boom = true;
 

@@ -19,23 +19,21 @@ public class Transparent : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+        if (StartTransparency)
         {
-            if (StartTransparency)
-            {
-                // Minus is taken off every frame, not every second; with Minus at zero the image
-                // never disappears.
-                Transparency -= Minus;
-            }
+            // Minus is taken off every frame, not every second; with Minus at zero the image
+            // never disappears.
+            Transparency -= Minus;
+        }
 
-            Color color = _Image.color;
-            color.a = Transparency;
-            _Image.color = color;
+        Color color = _Image.color;
+        color.a = Transparency;
+        _Image.color = color;
 
-            if (Transparency <= 0)
-            {
-                // The object is destroyed at alpha 0, even if the image starts out invisible.
-                Destroy(this.gameObject);
-            }
+        if (Transparency <= 0)
+        {
+            // The object is destroyed at alpha 0, even if the image starts out invisible.
+            Destroy(this.gameObject);
         }
     }
 }
