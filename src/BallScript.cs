@@ -70,7 +70,7 @@ public class BallScript : MonoBehaviour {
 		// restored depends on how Unity handles the returned enumerator.
 		GameController.SendMessage ("GoTimeScoale");
 	
-		if (Shoot.GetComponent<Shoot>().enabled == true) {
+		if (Shoot.enabled == true) {
 			if (Ball_s > 0) {
 				Win_AudioSource.Play();
 		         // One spare ball becomes one shooting point, and a marker appears at the spawn
@@ -85,7 +85,7 @@ public class BallScript : MonoBehaviour {
 			}
 		}
 		
-		if (Shoot.GetComponent<Shoot>().enabled == false) {
+		if (Shoot.enabled == false) {
 				No_Win_AudioSource.Play();
 		}
 	}
