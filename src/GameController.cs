@@ -83,9 +83,6 @@ public class GameController : MonoBehaviour {
 			WyN.active = true;
 		}
 
-        if (CurrentLevel >= MaxLevel && Level >= Slots.Length){
-            WyN.active = true;
-        }
        		if (Level > MaxLevel && Level < Slots.Length) {
 				
 				MaxLevel = Level;
